@@ -1,0 +1,9 @@
+namespace Business.Concrete
+{
+    /// <summary>
+    /// Declared with no members.
+    /// </summary>
+    public class BaglantiliUrunlerManager
+    {
+    }
+}

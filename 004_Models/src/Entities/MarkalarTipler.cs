@@ -1,0 +1,21 @@
+#nullable disable
+
+using Core.Entities;
+
+namespace Models.Entities
+{
+    public partial class MarkalarTipler : IEntity
+    {
+       
+        /// <summary>
+        /// Brand type lookup, linked from Markalar.TipId, with per-language names.
+        /// </summary>
+        public int Id { get; set; }
+        public string Adi { get; set; }
+        public string AdiEn { get; set; }
+        public string AdiRu { get; set; }
+        public string AdiAr { get; set; }
+        public int? Aktif { get; set; }
+        public int? Sorting { get; set; }
+    }
+}
