@@ -26,12 +26,12 @@ namespace Business.Concrete
             {
                 // Copies each view row into a ProductView one field at a time. Id is taken from
                 // ProductId, so a row with a null ProductId throws and the whole call ends in the
-                // generic error. Note that LangIsActive is filled from IsActive.
+                // generic error.
                 var result = _dal.GetAll(x=>x.AccountId == accountId && x.Favorite == 1)
                     .Select(p => new ProductView {
                         Ambalaj = p.Ambalaj,
                         IsActive = p.IsActive,
-                        LangIsActive = p.IsActive,
+                        LangIsActive = p.LangIsActive,
                         SistemAdi = p.SistemAdi,
                         UrunGrubuAdi = p.UrunGrubuAdi,
                         CatId = p.CatId,
