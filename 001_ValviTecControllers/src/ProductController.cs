@@ -1,4 +1,3 @@
-using Business.Abstract;
 using Business.Concrete;
 using Core.Utilities.Results;
 using Microsoft.AspNetCore.Http;

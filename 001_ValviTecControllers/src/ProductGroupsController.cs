@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Business.Abstract;
 using Business.Concrete;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.RazorPages;

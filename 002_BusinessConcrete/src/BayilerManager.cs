@@ -5,7 +5,6 @@ using System.Linq;
 using Core.Utilities.Logger;
 using Core.Utilities.Results;
 using DataAccess.Concrete.EntityFramework;
-using Models.Dtos.Filters;
  using System.Linq.Expressions;
 
 

@@ -7,7 +7,6 @@ using System.Linq;
 using Core.Utilities.Logger;
 using Core.Utilities.Results;
 using DataAccess.Concrete.EntityFramework;
-using Models.Dtos.Filters;
 
 namespace Business.Concrete
 {

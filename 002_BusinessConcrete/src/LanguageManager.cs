@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using Core.Utilities.Logger;
 using Core.Utilities.Results;
 using DataAccess.Concrete.EntityFramework;
-using Models.Dtos.Filters;
 
 namespace Business.Concrete
 {

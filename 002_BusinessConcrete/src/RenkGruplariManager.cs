@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Business.Abstract;
 using Business.Constants;
 using Core.Utilities.Logger;
 using Core.Utilities.Results;

@@ -1,0 +1,8 @@
+using Microsoft.AspNetCore.Mvc;
+
+namespace ValviTec.Controllers
+{
+    public class BaseController : Controller
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Core.Entities
+{
+    /// <summary>
+    /// Marks a class that only carries data between layers.
+    /// </summary>
+    public interface IDto
+    {
+    }
+}

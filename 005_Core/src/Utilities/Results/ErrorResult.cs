@@ -1,0 +1,9 @@
+namespace Core.Utilities.Results
+{
+    public class ErrorResult : Result
+    {
+        public ErrorResult(string message) : base(false, message)
+        {
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Core.Utilities.Results
+{
+    public interface IDataResult<T> : IResult
+    {
+        T Data { get; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Core.Utilities.Results
+{
+    public interface IResult
+    {
+        bool Success { get; }
+        string Message { get; }
+    }
+}
