@@ -57,10 +57,9 @@ namespace ValviTec.Tests
         }
 
         [Fact]
-        public void Language_NamesEachCodeInTurkish_AndGivesEmptyForAnUnknownCode()
+        public void Language_NamesEachCodeInTurkish_AndGivesEmptyForAnUnknownOrMissingCode()
         {
-            var row = Db.Put(new UlkeDil { Adi = "Türkiye", Dil1 = "TR", Dil2 = "EN", Dil3 = "en", Aktif = 1,
-                Dil4 = "", Dil5 = "", Dil6 = "", Dil7 = "", Dil8 = "", Dil9 = "", Dil10 = "" });
+            var row = Db.Put(new UlkeDil { Adi = "Türkiye", Dil1 = "TR", Dil2 = "EN", Dil3 = "en", Aktif = 1 });
 
             var item = new LanguageManager().GetAll().Data.Single(x => x.id == row.id);
 

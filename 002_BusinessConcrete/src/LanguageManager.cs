@@ -31,8 +31,7 @@ namespace Business.Concrete
                     foreach (UlkeDil item in cl)
                     {
                         // Every field is copied unchanged. Each DilNAdi holds the mapped name, or
-                        // an empty string when the code is not in the map. A null code makes the
-                        // lookup throw, and the catch turns that into the generic error.
+                        // an empty string when the code is null or not in the map.
                         UlkeDilEx dilEx = new UlkeDilEx()
                         {
                             id = item.id,
@@ -48,16 +47,16 @@ namespace Business.Concrete
                             Dil7 = item.Dil7,
                             Dil8 = item.Dil8,
                             Dil9 = item.Dil9,
-                            Dil1Adi = dilBilgileri.GetValueOrDefault(item.Dil1,""),
-                            Dil2Adi = dilBilgileri.GetValueOrDefault(item.Dil2, ""),
-                            Dil3Adi = dilBilgileri.GetValueOrDefault(item.Dil3, ""),
-                            Dil4Adi = dilBilgileri.GetValueOrDefault(item.Dil4, ""),
-                            Dil5Adi = dilBilgileri.GetValueOrDefault(item.Dil5, ""),
-                            Dil6Adi = dilBilgileri.GetValueOrDefault(item.Dil6, ""),
-                            Dil7Adi = dilBilgileri.GetValueOrDefault(item.Dil7, ""),
-                            Dil8Adi = dilBilgileri.GetValueOrDefault(item.Dil8, ""),
-                            Dil9Adi = dilBilgileri.GetValueOrDefault(item.Dil9, ""),
-                            Dil10Adi = dilBilgileri.GetValueOrDefault(item.Dil10, ""),
+                            Dil1Adi = dilBilgileri.GetValueOrDefault(item.Dil1 ?? "", ""),
+                            Dil2Adi = dilBilgileri.GetValueOrDefault(item.Dil2 ?? "", ""),
+                            Dil3Adi = dilBilgileri.GetValueOrDefault(item.Dil3 ?? "", ""),
+                            Dil4Adi = dilBilgileri.GetValueOrDefault(item.Dil4 ?? "", ""),
+                            Dil5Adi = dilBilgileri.GetValueOrDefault(item.Dil5 ?? "", ""),
+                            Dil6Adi = dilBilgileri.GetValueOrDefault(item.Dil6 ?? "", ""),
+                            Dil7Adi = dilBilgileri.GetValueOrDefault(item.Dil7 ?? "", ""),
+                            Dil8Adi = dilBilgileri.GetValueOrDefault(item.Dil8 ?? "", ""),
+                            Dil9Adi = dilBilgileri.GetValueOrDefault(item.Dil9 ?? "", ""),
+                            Dil10Adi = dilBilgileri.GetValueOrDefault(item.Dil10 ?? "", ""),
                         };
                         dilListe.Add(dilEx);
                     }

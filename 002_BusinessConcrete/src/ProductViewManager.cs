@@ -227,10 +227,9 @@ namespace Business.Concrete
                 if (searchString != "")
                 {
                     // The match ignores case and looks in detail, name, colour codes, mix ratio
-                    // and group name. A null in any of these fields throws and turns the whole
-                    // search into the system error. A null searchString also fails this check and
-                    // throws.
-                    data = data.Where(x => x.ContentDetail.ToLower().Contains(searchString.ToLower()) || x.ContentName.ToLower().Contains(searchString.ToLower()) || x.RenkKodlari.ToLower().Contains(searchString.ToLower()) || x.KarisimOrani.ToLower().Contains(searchString.ToLower()) || x.UrunGrubuAdi.ToLower().Contains(searchString.ToLower())).ToList();
+                    // and group name; a null field does not match. A null searchString fails this
+                    // check and throws.
+                    data = data.Where(x => x.ContentDetail?.ToLower().Contains(searchString.ToLower()) == true || x.ContentName?.ToLower().Contains(searchString.ToLower()) == true || x.RenkKodlari?.ToLower().Contains(searchString.ToLower()) == true || x.KarisimOrani?.ToLower().Contains(searchString.ToLower()) == true || x.UrunGrubuAdi?.ToLower().Contains(searchString.ToLower()) == true).ToList();
                 }
 
                 // The list is already materialised, so an empty match returns success, not the
