@@ -43,15 +43,44 @@ namespace ValviTec.Tests
             Assert.Equal(HttpStatusCode.Unauthorized, response.StatusCode);
         }
 
+        [Theory]
+        [InlineData("GET", "/GetProfile?accountId={0}")]
+        [InlineData("GET", "/GetFavoriteProducts?accountId={0}")]
+        [InlineData("POST", "/Like?accountId={0}&productId=1&like=1")]
+        [InlineData("POST", "/Dislike?accountId={0}&productId=1&dislike=1")]
+        [InlineData("POST", "/Favorite?accountId={0}&productId=1&favorite=1")]
+        public async Task ProfileRoutes_RefuseAnotherAccountsId(string method, string url)
+        {
+            var request = new HttpRequestMessage(new HttpMethod(method), string.Format(url, Db.NewAccount().Id));
+
+            var reply = await (await _client.SendAsync(request)).Content.ReadFromJsonAsync<Reply<object>>();
+
+            Assert.Equal("Yetkiniz yok.", reply.Message);
+        }
+
+        [Fact]
+        public async Task AccountDetail_IsNotWrittenForAnotherAccount()
+        {
+            var other = Db.NewAccount();
+            var theirs = Db.Put(new AccountDetail { AccountId = other.Id, City = "Konya" });
+
+            var created = await Post("/CreateAccountDetail", new AccountDetailModel { AccountId = Db.NewAccount().Id, City = "Van" });
+            var changed = await Post("/UpdateAccountDetail", new AccountDetailModel { Id = theirs.Id, AccountId = other.Id, City = "Van" });
+            var taken = await Post("/UpdateAccountDetail", new AccountDetailModel { Id = theirs.Id, AccountId = _account.Id, City = "Van" });
+
+            Assert.Equal(("Yetkiniz yok.", "Yetkiniz yok.", "Yetkiniz yok."), (created.Message, changed.Message, taken.Message));
+            Assert.Equal("Konya", new AccountDetailManager().Get(other.Id).Data.City);
+        }
+
         [Fact]
         public async Task GetProfile_GivesTheAccountWithItsDetailAndNames()
         {
             var group = Db.Put(new UserGroup { Name = "Usta" });
             var brandType = Db.Put(new BrandType { Name = "Yerli" });
+            var missing = await Get<AccountDetailView>($"/GetProfile?accountId={_account.Id}");
             Db.Put(new AccountDetail { AccountId = _account.Id, City = "Bursa", UserGroup = group.Id.ToString(), BrandType = brandType.Id.ToString() });
 
             var reply = await Get<AccountDetailView>($"/GetProfile?accountId={_account.Id}");
-            var missing = await Get<AccountDetailView>($"/GetProfile?accountId={Db.NewAccount().Id}");
 
             Assert.Equal("Ayşe", reply.Data.FirstName);
             Assert.Equal("Bursa", reply.Data.City);

@@ -1,5 +1,6 @@
 using AutoMapper;
 using Business.Concrete;
+using Business.Constants;
 using Core.Utilities.Results;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
@@ -23,6 +24,10 @@ namespace ValviTec.Controllers
         [Route("/GetProfile")]
         public IDataResult<AccountDetailView> GetProfile(int accountId)
         {
+            if (!IsCaller(accountId))
+            {
+                return new ErrorDataResult<AccountDetailView>(Messages.AuthorizationDenied);
+            }
             IDataResult<AccountDetailView> result = new AccountDetailViewManager().Get(accountId);
             return result;
         }
@@ -31,6 +36,10 @@ namespace ValviTec.Controllers
         [Route("/GetFavoriteProducts")]
         public IDataResult<List<ProductView>> GetFavoriteProducts(int accountId)
         {
+            if (!IsCaller(accountId))
+            {
+                return new ErrorDataResult<List<ProductView>>(Messages.AuthorizationDenied);
+            }
             IDataResult<List<ProductView>> result = new AccountsFavoriteProductsViewManager().GetList(accountId);
             return result;
         }
@@ -39,6 +48,10 @@ namespace ValviTec.Controllers
         [Route("/CreateAccountDetail")]
         public IResult CreateAccountDetail(AccountDetailModel model)
         {
+            if (!IsCaller(model.AccountId))
+            {
+                return new ErrorResult(Messages.AuthorizationDenied);
+            }
             AccountDetail entity = _mapper.Map<AccountDetailModel, AccountDetail>(model);
             IResult result = new AccountDetailManager().Add(entity);
 
@@ -49,6 +62,10 @@ namespace ValviTec.Controllers
         [Route("/UpdateAccountDetail")]
         public IResult UpdateAccountDetail(AccountDetailModel model)
         {
+            if (!IsCaller(model.AccountId) || new AccountDetailManager().Get(model.AccountId.Value).Data?.Id != model.Id)
+            {
+                return new ErrorResult(Messages.AuthorizationDenied);
+            }
             AccountDetail entity = _mapper.Map<AccountDetailModel, AccountDetail>(model);
             IResult result = new AccountDetailManager().Update(entity);
 
@@ -59,6 +76,10 @@ namespace ValviTec.Controllers
         [Route("/Like")]
         public IResult Like(int accountId, int productId, int like)
         {
+            if (!IsCaller(accountId))
+            {
+                return new ErrorResult(Messages.AuthorizationDenied);
+            }
             IDataResult<AccountFavorite> accountFavorite = new AccountFavoriteManager().GetAccountsInfo(productId, accountId);
             if (accountFavorite.Success)
             {
@@ -88,6 +109,10 @@ namespace ValviTec.Controllers
         [Route("/Dislike")]
         public IResult Dislike(int accountId, int productId, int dislike)
         {
+            if (!IsCaller(accountId))
+            {
+                return new ErrorResult(Messages.AuthorizationDenied);
+            }
             IDataResult<AccountFavorite> accountFavorite = new AccountFavoriteManager().GetAccountsInfo(productId, accountId);
             if (accountFavorite.Success)
             {
@@ -117,6 +142,10 @@ namespace ValviTec.Controllers
         [Route("/Favorite")]
         public IResult Favorite(int accountId, int productId, int favorite)
         {
+            if (!IsCaller(accountId))
+            {
+                return new ErrorResult(Messages.AuthorizationDenied);
+            }
             IDataResult<AccountFavorite> accountFavorite = new AccountFavoriteManager().GetAccountsInfo(productId, accountId);
             if (accountFavorite.Success)
             {
