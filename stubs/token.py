@@ -9,7 +9,7 @@ def b64(data):
     return base64.urlsafe_b64encode(data).rstrip(b"=").decode()
 
 
-settings = os.path.join(os.path.dirname(os.path.abspath(__file__)), "..", "001_ValviTecControllers", "appsettings.json")
+settings = os.path.join(os.path.dirname(os.path.abspath(__file__)), "..", "ValviTecControllers", "appsettings.json")
 secret = json.load(open(settings))["AppSettings"]["Secret"]
 header = b64(json.dumps({"alg": "HS256", "typ": "JWT"}).encode())
 payload = b64(json.dumps({"sub": sys.argv[1], "exp": int(time.time()) + 3600}).encode())
