@@ -53,7 +53,7 @@ namespace Business.Concrete
 
                 // Only the message is logged here, so the stack trace is lost, unlike the other
                 // methods in this class.
-                LogHelper.doLog("UrunGruplari/Get " + ex.Message.ToString());
+                LogHelper.doLog("UrunGruplari/Get " + ex.Message);
                 return new ErrorDataResult<UrunGruplari>("Sistem kaynaklı bir hata meydana geldi.");
             }
         }
